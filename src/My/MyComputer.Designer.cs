@@ -1,0 +1,11 @@
+namespace FileRenamer.My
+{
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("MyTemplate", "8.0.0.0")]
+	[System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
+	internal class MyComputer : Microsoft.VisualBasic.Devices.Computer {
+        [global::System.Diagnostics.DebuggerHiddenAttribute()]
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
+        public MyComputer() {
+        }
+    }
+}
