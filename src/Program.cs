@@ -59,7 +59,7 @@ namespace FileRenamer
                 if (Directory.Exists(path))
                     isDirectoryVerified = true;
                 var directory = new DirectoryInfo(path);
-                var fileList = GetFiles(directory, searchPattern, recursiveSearch);
+                var fileList = isDirectoryVerified ? GetFiles(directory, searchPattern, recursiveSearch) : new List<FileInfo>();
                 Console.WriteLine($"Path {(isDirectoryVerified ? "Exists" : "Not Found")}: {path}");
                 Console.WriteLine($"File Count: {fileList.Count}");
                 Console.WriteLine($"Update: {updateFileName}");

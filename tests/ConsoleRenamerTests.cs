@@ -116,5 +116,15 @@ namespace FileRenamer.Tests
             Assert.Empty(lines);
             Assert.Equal(new[] { "my file.txt" }, NamesOnDisk());
         }
+
+        [Fact]
+        public void MissingFolderIsReportedNotThrown()
+        {
+            var lines = Run("-path", "nosuchdir", "-update");
+
+            Assert.Equal("Path Not Found: nosuchdir", lines[0]);
+            Assert.Equal("File Count: 0", lines[1]);
+            Assert.DoesNotContain(lines, l => l.Contains("Exception"));
+        }
     }
 }
