@@ -26,10 +26,9 @@ namespace FileRenamer.Tests
         private string[] Run(params string[] args)
         {
             var exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FileRenamer.Console.exe");
+            var arguments = string.Join(" ", args.Select(a => $"\"{a}\""));
             var onMono = Type.GetType("Mono.Runtime") != null;
-            var quoted = args.Select(a => $"\"{a}\"");
-            var start = new ProcessStartInfo(onMono ? "mono" : exe,
-                string.Join(" ", onMono ? new[] { $"\"{exe}\"" }.Concat(quoted) : quoted))
+            var start = new ProcessStartInfo(onMono ? "mono" : exe, onMono ? $"\"{exe}\" {arguments}" : arguments)
             {
                 UseShellExecute = false,
                 RedirectStandardInput = true,
