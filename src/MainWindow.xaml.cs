@@ -109,7 +109,7 @@ namespace FileRenamer
                             if (name.Contains(trim))
                             {
                                 var pos = name.IndexOf(trim);
-                                name = name.Remove(pos, search.Length);
+                                name = name.Remove(pos, trim.Length);
                             }
                         }
                         else
@@ -134,14 +134,14 @@ namespace FileRenamer
                     // フルパスを再構成
                     var new_path = $"{path}\\{name}{ext}";
 
+                    // ファイル名の変更
+                    File.Move(item_name, new_path);
+
                     // 置換前と名前が変わっていたらカウント UIに反映させる前提
                     if (item_name != new_path)
                     {
                         renamed++;
                     }
-
-                    // ファイル名の変更
-                    File.Move(item_name, new_path);
 
                     // Only items whose move did not throw reach this line, so a file that failed
                     // drops out of the list when it is rebuilt below.
