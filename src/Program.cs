@@ -30,8 +30,7 @@ namespace FileRenamer
             isDirectoryVerified = false;
             updateFileName = false;
             var upperLimit = args.Length - 1;
-            int lowerLimit = 0;
-            for (var index = lowerLimit; index <= upperLimit; index++)
+            for (var index = 0; index <= upperLimit; index++)
             {
                 if (args[index] == "-path")
                 {
@@ -122,8 +121,7 @@ namespace FileRenamer
         private static List<FileInfo> GetFiles(DirectoryInfo dirInfo, string searchPattern,
             bool RecursiveSearch)
         {
-            List<FileInfo> files = null;
-            if (files == null) files = new List<FileInfo>();
+            var files = new List<FileInfo>();
             if (RecursiveSearch)
             {
                 // Subfolders are searched before this folder's own files are added, so deeper
